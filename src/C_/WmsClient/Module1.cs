@@ -1,0 +1,1166 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Security;
+
+using MapInfo.Wms;
+
+using System;
+using System.IO;
+
+internal unsafe partial class Module
+{
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int DllMain(void *p0, uint p1, void *p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub01();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub02();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void delete(void *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool CalcAffineAlphas(AFFINE_INFO *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ClipUserPoint(DPNT *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void __CxxUnregisterExceptionObject(void *p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int __CxxRegisterExceptionObject(void *p0, void *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void _CxxThrowException(void *p0, _s__ThrowInfo *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool LoadMILibrary(char *p0, char *p1, HINSTANCE__ **p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern HINSTANCE__ *LoadLibraryW(char *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool CheckFileAccess(char *p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern char *wcscpy(char *p0, char *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int __CxxQueryExceptionSize();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int __CxxDetectRethrow(void *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int __CxxExceptionFilter(void *p0, void *p1, int p2, void *p3);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool falloc_(uint p0, void **p1, bool p2, bool p3);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void *@new(uint p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern cColor *ColorFromInt(cColor *p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub03();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub04();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub05();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub06();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub07();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub08();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub09();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub10();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub11();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub12();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub13();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub14();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int _DllMainCRTStartup(void *p0, uint p1, void *p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void Sleep(uint p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int InterlockedExchange(int *p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint GetCurrentThreadId();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void SetInstance(cResourceHandle **p0, _GUID *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ResourceDllLoad(cResourceDLL *p0, char *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void _wmakepath(char *p0, char *p1, char *p2, char *p3, char *p4);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void _wsplitpath(char *p0, char *p1, char *p2, char *p3, char *p4);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint GetModuleFileNameW(HINSTANCE__ *p0, char *p1, uint p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern HINSTANCE__ *GetModuleHandleW(char *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void *__RTDynamicCast(void *p0, int p1, void *p2, void *p3, int p4);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ffree(void **p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern ImageStyles *CreateImageStyles();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern GridStyles *CreateGridStyles();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint wcslen(char *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ClearErrors();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern cResourceDLL *cResourceDLL_Construct(cResourceDLL *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub15();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub16();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub17();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub18();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub19();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub20();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub21();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub22();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub23();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub24();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub25();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub26();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub27();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern tagRGBQUAD MakeRgbQuad(byte p0, byte p1, byte p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int _wcsicmp(char *p0, char *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void cColor_Destroy(cColor *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern cColor *cColor_Construct(cColor *p0, uint p1, uint p2, uint p3);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern CSYS *InitCSYSFromPRJString(char *p0, bool p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int _wcsnicmp(char *p0, char *p1, uint p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void MergeRectWithPoint(LRECT *p0, LPNT *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern char *strres(int p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void InitRectForMerging(LRECT *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern char *wcscat(char *p0, char *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool ParseInt(char *p0, int *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern char *unquotestring(char *p0, char *p1, uint p2, char *p3);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern char *miNextChar(char *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool StringToDouble(char *p0, double *p1, char **p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern char *wcstok(char *p0, char *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub28();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub29();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub30();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub31();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub32();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub33();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub34();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub35();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub36();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub37();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub38();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub39();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern double sqrt(double p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern double sin(double p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern double tan(double p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern double cos(double p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern char *wcsncpy(char *p0, char *p1, uint p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern cColor *cColor_Assign(cColor *p0, cColor *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub40();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub41();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub42();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub43();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub44();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub45();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub46();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub47();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub48();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub49();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub50();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub51();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern CSYS *InitCSYS(CSYS *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool frealloc_(uint p0, void **p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern CSYS *InitCSYSFromMetadata(Metadata *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern char *strcpyn(char *p0, char *p1, uint p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint cColor_GetComponent1(cColor *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint cColor_GetComponent2(cColor *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint cColor_GetComponent3(cColor *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub52();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub53();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub54();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub55();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub56();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub57();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub58();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub59();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub60();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub61();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub62();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub63();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ExpandRect(LRECT *p0, int p1, int p2, int p3, int p4);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void StdString_Destruct(std.ak *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern std.ak *StdString_Construct(std.ak *p0, std.ak *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern std.ak *StdString_Construct(std.ak *p0, sbyte *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void SetRect(LRECT *p0, int p1, int p2, int p3, int p4);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void CombineStrings(char *p0, char *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern ProjectionAlias *CreateProjectionAlias();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub64();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub65();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub66();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub67();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub68();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub69();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub70();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub71();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub72();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub73();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub74();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub75();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void SetModuleError(int p0, int p1, int p2, char *p3, char *p4);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub76();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub77();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub78();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub79();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub80();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub81();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub82();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub83();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub84();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub85();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub86();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub87();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int memcmp(void *p0, void *p1, uint p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern exception *Exception_Construct(exception *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void Exception_Destruct(exception *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern sbyte *StdString_CStr(std.ak *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern _iobuf *OpenFile(char *p0, int p1, bool p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void tempname(char *p0, char *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int fclose2(_iobuf *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint fwrite2(void *p0, uint p1, uint p2, _iobuf *p3);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern _iobuf *ReopenFile(_iobuf *p0, int p1, int *p2);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool FileAccessible(char *p0, int p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern exception *Exception_Construct(exception *p0, exception *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void InitRectForMerging(DRECT *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int remove2(char *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void funregister_file(_iobuf *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern CSYS *InitCSYSFromCodeSpaceCodeString(char *p0, bool p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool RectIsEmpty(DRECT *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void IntersectRects(DRECT *p0, DRECT *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void SetRect(DRECT *p0, double p1, double p2, double p3, double p4);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void GetDatumInfo(short p0, DATUM_INFO *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SpecialName]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern cColor *cColor_Construct(cColor *p0, uint p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int MultiByteToWideChar(uint p0, uint p1, sbyte *p2, int p3, char *p4, int p5);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int DoubleToLong(double p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static extern bool RectIsEmpty(LRECT *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void IntersectRects(LRECT *p0, LRECT *p1);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub88();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub89();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub90();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub91();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub92();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub93();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub94();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub95();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub96();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub97();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub98();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void UnmanagedStub99();
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] public static unsafe bool AllocateBuffer(uint size, void** pPtr, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Pool, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool zeroMem) { return falloc_(size, pPtr, Pool, zeroMem); }
+	public static void DllEnsureInit()
+	{
+		__crt_dll_initialize();
+	}
+	public static void DllForceTerm()
+	{
+		__crt_dll_terminate();
+	}
+	public static unsafe MIGridEngine* ContinuousGridWrite_GetGridEngine(ContinuousGridWriteImpl* r)
+	{
+		return *(MIGridEngine**)((byte*)r + 1048);
+	}
+	public static unsafe char* ContinuousGridWrite_GetSecondaryPath(ContinuousGridWriteImpl* r)
+	{
+		return (char*)((byte*)r + 524);
+	}
+	public static unsafe char* ContinuousGridWrite_GetPrimaryPath(ContinuousGridWriteImpl* r)
+	{
+		return (char*)((byte*)r + 4);
+	}
+	public static unsafe ImageRegistrationInfo* ImageInfo_GetRegistrationInfo(ImageInfoImpl* r)
+	{
+		return *(ImageRegistrationInfo**)((byte*)r - 1088);
+	}
+	public static unsafe ImageStyles* ImageInfo_GetStyles(ImageInfoImpl* r)
+	{
+		return *(ImageStyles**)((byte*)r - 1084);
+	}
+	public static unsafe MIRasterEngine* ImageInfo_GetRasterEngine(ImageInfoImpl* r)
+	{
+		return *(MIRasterEngine**)((byte*)r - 1092);
+	}
+	public static unsafe int ImageInfo_GetValue(ImageInfoImpl* r)
+	{
+		return *(int*)((byte*)r - 1048);
+	}
+	public static unsafe char* ImageInfo_GetHandlerName(ImageInfoImpl* r)
+	{
+		return (char*)((byte*)r - 1044);
+	}
+	public static unsafe char* ImageInfo_GetFileName(ImageInfoImpl* r)
+	{
+		return (char*)((byte*)r - 524);
+	}
+	public static unsafe int RasterImageInfo_GetValue1(RasterImageInfoImpl* r)
+	{
+		return *(int*)((byte*)r - 540);
+	}
+	public static unsafe int RasterImageInfo_GetValue2(RasterImageInfoImpl* r)
+	{
+		return *(int*)((byte*)r - 536);
+	}
+	public static unsafe int RasterImageInfo_GetValue3(RasterImageInfoImpl* r)
+	{
+		return *(int*)((byte*)r - 532);
+	}
+	public static unsafe int RasterImageInfo_GetValue4(RasterImageInfoImpl* r)
+	{
+		return *(int*)((byte*)r - 528);
+	}
+	public static unsafe void *RasterImageInfo_GetData(RasterImageInfoImpl* r)
+	{
+		return *(void**)((byte*)r - 544);
+	}
+	public static unsafe char* RasterImageInfo_GetName(RasterImageInfoImpl* r)
+	{
+		return (char*)((byte*)r - 524);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static unsafe bool RasterImageInfo_GetFlag(RasterImageInfoImpl* r)
+	{
+		return *((byte*)r - 548) != 0;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static unsafe bool RasterImageInfo_AttachEvents(RasterImageInfoImpl* r, MIChangeManager* __unnamed000, MIWMSEventSink* __unnamed001)
+	{
+		return true;
+	}
+	public static unsafe void RasterImageInfo_DetachEvents(RasterImageInfoImpl* r, MIChangeManager* __unnamed000, MIWMSEventSink* __unnamed001)
+	{
+	}
+	public static unsafe LRECT* RasterImageInfo_GetRect1(RasterImageInfoImpl* r)
+	{
+		return (LRECT*)((byte*)r - 1616);
+	}
+	public static unsafe LRECT* RasterImageInfo_GetRect2(RasterImageInfoImpl* r)
+	{
+		return (LRECT*)((byte*)r - 1632);
+	}
+	public static unsafe GridStyles* GridImageInfo_GetStyles(GridImageInfoImpl* r)
+	{
+		return *(GridStyles**)((byte*)r - 40);
+	}
+	public static unsafe void *GridImageInfo_GetData(GridImageInfoImpl* r)
+	{
+		return *(void**)((byte*)r - 48);
+	}
+	public static unsafe double GridImageInfo_GetValue1(GridImageInfoImpl* r)
+	{
+		return *(double*)((byte*)r - 36);
+	}
+	public static unsafe double GridImageInfo_GetValue2(GridImageInfoImpl* r)
+	{
+		return *(double*)((byte*)r - 28);
+	}
+	public static unsafe MIGridEngine* GridImageInfo_GetGridEngine(GridImageInfoImpl* r)
+	{
+		return *(MIGridEngine**)((byte*)r - 44);
+	}
+	[return: MarshalAs(UnmanagedType.U2)]
+	public static char miIsSpace([MarshalAs(UnmanagedType.U2)] char ch)
+	{
+		switch (ch) {
+		case '\t':
+		case '\n':
+		case '\r':
+		case '\f':
+		case ' ':
+			return '\u0001';
+		default:
+			return '\0';
+		}
+	}
+	public static unsafe MIGridEngine* HillshadeWrite_GetGridEngine(HillshadeWriteImpl* r)
+	{
+		return *(MIGridEngine**)((byte*)r + 1044);
+	}
+	public static unsafe char* HillshadeWrite_GetPrimaryPath(HillshadeWriteImpl* r)
+	{
+		return (char*)((byte*)r + 4);
+	}
+	public static unsafe char* HillshadeWrite_GetSecondaryPath(HillshadeWriteImpl* r)
+	{
+		return (char*)((byte*)r + 524);
+	}
+	public static unsafe void ImageInfo_SetHandlerName(ImageInfoImpl* r, char* pszHandlerName)
+	{
+		if (pszHandlerName != null) {
+			wcsncpy((char*)((byte*)r - 1044), pszHandlerName, 260);
+		}
+	}
+	public static unsafe CSYS* ImageRegistrationInfo_GetCSys(ImageRegistrationInfoImpl* r)
+	{
+		return *(CSYS**)((byte*)r + 4);
+	}
+	public static unsafe ImageRegistrationInfo* CreateImageRegistrationInfo()
+	{
+		ImageRegistrationInfoImpl* ptr_ = (ImageRegistrationInfoImpl*)@new(36U);
+		bool constructed = false;
+		ImageRegistrationInfoImpl* result = null;
+		try {
+			if (ptr_ != null) {
+				result = acc(ptr_);
+			}
+			constructed = true;
+		} finally {
+			if (!constructed) {
+				delete(ptr_);
+			}
+		}
+		return (ImageRegistrationInfo*)result;
+	}
+	public static unsafe ControlPointCollection* ImageRegistrationInfo_GetControlPoints(ImageRegistrationInfoImpl* r)
+	{
+		return (ControlPointCollection*)((byte*)r + 8);
+	}
+	public static unsafe ControlPointCollection* ImageRegistrationInfo_ControlPoints(ImageRegistrationInfoImpl* r)
+	{
+		return (ControlPointCollection*)((byte*)r + 8);
+	}
+	public static unsafe void Raster_SetError(int iErrorNum, int iResID, char *pchErrorString)
+	{
+		SetModuleError(4, iErrorNum, iResID, pchErrorString, null);
+	}
+	[SpecialName]
+	public static unsafe WmsClientEventReceiverWrapper* WmsClientEventReceiverWrapper_Construct(WmsClientEventReceiverWrapper* r, WMSMapDefinition* pWMSMapDefinition, MIWMSEventSink* pClientID)
+	{
+		GCHandle gCHandle_;
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)pWMSMapDefinition);
+		GCHandle gCHandle_2 = GCHandle.Alloc(new WmsClientEventReceiver((WmsClient)((GCHandle)nint_).Target, pClientID));
+		gCHandle_ = gCHandle_2;
+		IntPtr intPtr = (IntPtr)gCHandle_;
+		*(int*)r = intPtr.ToInt32();
+		return r;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static unsafe bool WmsClientEventReceiverWrapper_NeedNewImage(WmsClientEventReceiverWrapper* r)
+	{
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)r);
+		return ((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewImage();
+	}
+	public static unsafe void WmsClientEventReceiverWrapper_NeedNewImage(WmsClientEventReceiverWrapper* r, [MarshalAs(UnmanagedType.U1)] bool bNeedNewImage)
+	{
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)r);
+		((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewImage(bNeedNewImage);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static unsafe bool WmsClientEventReceiverWrapper_NeedNewCSys(WmsClientEventReceiverWrapper* r)
+	{
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)r);
+		return ((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewCSys();
+	}
+	public static unsafe void WmsClientEventReceiverWrapper_NeedNewCSys(WmsClientEventReceiverWrapper* r, [MarshalAs(UnmanagedType.U1)] bool bNeedNewCSys)
+	{
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)r);
+		((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewCSys(bNeedNewCSys);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static unsafe bool WmsClientEventReceiverWrapper_NeedNewBounds(WmsClientEventReceiverWrapper* r)
+	{
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)r);
+		return ((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewBounds();
+	}
+	public static unsafe void WmsClientEventReceiverWrapper_NeedNewBounds(WmsClientEventReceiverWrapper* r, [MarshalAs(UnmanagedType.U1)] bool bNeedNewBounds)
+	{
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)r);
+		((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewBounds(bNeedNewBounds);
+	}
+	public static unsafe void GcRoot_Release(an* r)
+	{
+		GCHandle gCHandle_;
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)r);
+		gCHandle_ = (GCHandle)nint_;
+		((GCHandle)gCHandle_).Free();
+		*(int*)r = 0;
+	}
+	public static unsafe void delete(void *__unnamed000, void *__unnamed001)
+	{
+	}
+	public static unsafe sbyte *LogicError_What(std.logic_error* r)
+	{
+		return StdString_CStr((std.ak*)((byte*)r + 12));
+	}
+	public static unsafe char* WMSImageInfo_GetPath(WMSImageInfoImpl* r)
+	{
+		return (char*)((byte*)r - 556);
+	}
+	public static unsafe WMSMapDefinition* WMSImageInfo_GetMapDefinition(WMSImageInfoImpl* r)
+	{
+		return *(WMSMapDefinition**)((byte*)r - 20);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static unsafe bool WMSInstanceInfo_OpenFile(WMSImageInfoImpl.WMSInstanceInfo* r)
+	{
+		if (null == *(_iobuf**)((byte*)r + 524)) {
+			WMSImageInfoImpl.WMSInstanceInfo* ptr_ = (WMSImageInfoImpl.WMSInstanceInfo*)((byte*)r + 4);
+			if (0 == *(ushort*)ptr_) {
+				tempname((char*)ptr_, null);
+			}
+			*(_iobuf**)((byte*)r + 524) = OpenFile((char*)ptr_, 0, true);
+		}
+		return null != *(_iobuf**)((byte*)r + 524);
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static unsafe bool WMSInstanceInfo_WriteFile(WMSImageInfoImpl.WMSInstanceInfo* r, void* pBuf, uint nLen)
+	{
+		bool result = false;
+		if (0 != (long)ReopenFile(*(_iobuf**)((byte*)r + 524), 3, null)) {
+			result = (0 != (int)fwrite2(pBuf, nLen, 1U, *(_iobuf**)((byte*)r + 524)));
+			fclose2(*(_iobuf**)((byte*)r + 524));
+		}
+		return result;
+	}
+	[return: MarshalAs(UnmanagedType.U1)]
+	public static unsafe bool WMSInstanceInfo_NeedNewImage(WMSImageInfoImpl.WMSInstanceInfo* r, int width, int height, DRECT* aoi)
+	{
+		return !(!WmsClientEventReceiverWrapper_NeedNewImage(*(WmsClientEventReceiverWrapper**)((byte*)r + 572)) && FileAccessible((char*)((byte*)r + 4), 0) && *(int*)((byte*)r + 528) == width && *(int*)((byte*)r + 532) == height && memcmp((byte*)r + 536, aoi, 32U) == 0);
+	}
+	public static unsafe void WMSInstanceInfo_NeedNewImage(WMSImageInfoImpl.WMSInstanceInfo* r, [MarshalAs(UnmanagedType.U1)] bool bNeedNewImage)
+	{
+		WmsClientEventReceiverWrapper_NeedNewImage(*(WmsClientEventReceiverWrapper**)((byte*)r + 572), bNeedNewImage);
+	}
+	public static unsafe void MtlContainer_Destruct(mtl.aq* r)
+	{
+		ahb((std.ar*)r);
+	}
+	public static unsafe LRECT* WMSImageInfo_GetRect1(WMSImageInfoImpl* r)
+	{
+		WMSImageInfoImpl* ptr_ = (WMSImageInfoImpl*)((byte*)r - 1684);
+		aib(ptr_);
+		return (LRECT*)((byte*)ptr_ + 36);
+	}
+	public static unsafe LRECT* WMSImageInfo_GetRect2(WMSImageInfoImpl* r)
+	{
+		WMSImageInfoImpl* ptr_ = (WMSImageInfoImpl*)((byte*)r - 1684);
+		aib(ptr_);
+		return (LRECT*)((byte*)ptr_ + 20);
+	}
+	public static unsafe CSYS* WMSImageInfo_GetCSys(WMSImageInfoImpl* r)
+	{
+		return ahx((WMSImageInfoImpl*)((byte*)r - 1684));
+	}
+	public static unsafe void WMSMapDefinition_Release(WMSMapDefinition* r)
+	{
+		GCHandle gCHandle_;
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)r);
+		gCHandle_ = (GCHandle)nint_;
+		((GCHandle)gCHandle_).Free();
+		*(int*)r = 0;
+	}
+	[SpecialName]
+	public static unsafe ao* ClientRoot_Copy(ao* @return, ao* r)
+	{
+		GCHandle gCHandle_;
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)r);
+		GCHandle gCHandle_3 = GCHandle.Alloc(((GCHandle)nint_).Target);
+		gCHandle_ = gCHandle_3;
+		nint_ = (IntPtr)gCHandle_;
+		*(int*)@return = nint_.ToInt32();
+		return @return;
+	}
+	public static unsafe WmsClient ClientRoot_Get(ao* r)
+	{
+		nint nint_;
+		nint_ = default(nint);
+		nint_ = new IntPtr(*(int*)r);
+		return (WmsClient)((GCHandle)nint_).Target;
+	}
+	public static unsafe void Tree_Erase(std.aw* r, std.ay._Node *_Rootnode)
+	{
+		std.ay._Node* ptr_ = _Rootnode;
+		if (0 == *((byte*)_Rootnode + 21)) {
+			do {
+				Tree_Erase(r, *(std.ay._Node**)((byte*)ptr_ + 8));
+				ptr_ = *(std.ay._Node**)ptr_;
+				delete(_Rootnode);
+				_Rootnode = ptr_;
+			} while (0 == *((byte*)ptr_ + 21));
+		}
+	}
+	public static unsafe void Distance(std.aw.iterator _First, std.aw.iterator _Last, uint* _Off)
+	{
+		std.bidirectional_iterator_tag _Iter_cat = default(std.bidirectional_iterator_tag);
+		aiw(_First, _Last, _Off, _Iter_cat);
+	}
+	[SpecialName]
+	public static unsafe WMSMapDefinition* WMSMapDefinition_Construct(WMSMapDefinition* @return, char *pchMapDefinitionFileName)
+	{
+		GCHandle gCHandle_;
+		GCHandle gCHandle_2 = GCHandle.Alloc(new WmsClient(new FileInfo(new string((char*)pchMapDefinitionFileName))));
+		gCHandle_ = gCHandle_2;
+		IntPtr intPtr = (IntPtr)gCHandle_;
+		*(int*)@return = intPtr.ToInt32();
+		return @return;
+	}
+}
