@@ -62,6 +62,24 @@ namespace QuasaRen
             this.bNeedNewBounds = true;
         }
 
+        private void ClientImagePropertiesChanged(MapInfo.Wms.WmsClient pWmsClient)
+        {
+            this.bNeedNewImage = true;
+        }
+
+        private void ClientSrsChanged(MapInfo.Wms.WmsClient pWmsClient)
+        {
+            this.bNeedNewCSys = true;
+        }
+
+        // The C++/CLI finalizer: detaches what the constructor attached.
+        void Finalize()
+        {
+            this.pWmsClient.ClientImagePropertiesChanged -= new MapInfo.Wms.WmsClient.ClientImagePropertiesChangedHandler(ClientImagePropertiesChanged);
+            this.pWmsClient.ClientSrsChanged -= new MapInfo.Wms.WmsClient.ClientSrsChangedHandler(ClientSrsChanged);
+            this.pWmsClient.ClientBoundsChanged -= new MapInfo.Wms.WmsClient.ClientBoundsChangedHandler(ClientBoundsChanged);
+        }
+
         public void Dispose()
         {
             GC.SuppressFinalize(this);

@@ -6,6 +6,7 @@ using MapInfo.Wms;
 
 using System;
 using System.IO;
+using QuasaRen;
 
 internal unsafe partial class Module
 {
@@ -21,6 +22,7 @@ internal unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void UnmanagedStub02();
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void delete(void *p0);
@@ -76,11 +78,13 @@ internal unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int __CxxExceptionFilter(void *p0, void *p1, int p2, void *p3);
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static extern bool falloc_(uint p0, void **p1, bool p2, bool p3);
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void *@new(uint p0);
@@ -385,6 +389,7 @@ internal unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double cos(double p0);
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern char *wcsncpy(char *p0, char *p1, uint p2);
@@ -596,6 +601,7 @@ internal unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void UnmanagedStub75();
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void SetModuleError(int p0, int p1, int p2, char *p3, char *p4);
@@ -648,6 +654,7 @@ internal unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void UnmanagedStub87();
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int memcmp(void *p0, void *p1, uint p2);
@@ -665,26 +672,32 @@ internal unsafe partial class Module
 	[SuppressUnmanagedCodeSecurity]
 	public static extern sbyte *StdString_CStr(std.ak *p0);
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern _iobuf *OpenFile(char *p0, int p1, bool p2);
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void tempname(char *p0, char *p1);
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int fclose2(_iobuf *p0);
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint fwrite2(void *p0, uint p1, uint p2, _iobuf *p3);
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern _iobuf *ReopenFile(_iobuf *p0, int p1, int *p2);
 
+	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -797,6 +810,32 @@ internal unsafe partial class Module
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void UnmanagedStub99();
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void aib(WMSImageInfoImpl *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern CSYS *ahx(WMSImageInfoImpl *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ahb(std.ar *p0);
+
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void aiw(std.aw.iterator p0, std.aw.iterator p1, uint *p2, std.bidirectional_iterator_tag p3);
+
+	[DllImport("MIRuntime")]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int __crt_dll_initialize();
+
+	[DllImport("MIRuntime")]
+	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern int __crt_dll_terminate();
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] public static unsafe bool AllocateBuffer(uint size, void** pPtr, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Pool, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool zeroMem) { return falloc_(size, pPtr, Pool, zeroMem); }
 	public static void DllEnsureInit()
 	{
@@ -942,6 +981,13 @@ internal unsafe partial class Module
 	public static unsafe CSYS* ImageRegistrationInfo_GetCSys(ImageRegistrationInfoImpl* r)
 	{
 		return *(CSYS**)((byte*)r + 4);
+	}
+	public static unsafe ImageRegistrationInfoImpl* acc(ImageRegistrationInfoImpl* r)
+	{
+		for (int i = 0; i < 36; i++) {
+			*((byte*)r + i) = 0;
+		}
+		return r;
 	}
 	public static unsafe ImageRegistrationInfo* CreateImageRegistrationInfo()
 	{
@@ -1126,7 +1172,7 @@ internal unsafe partial class Module
 		GCHandle gCHandle_3 = GCHandle.Alloc(((GCHandle)nint_).Target);
 		gCHandle_ = gCHandle_3;
 		nint_ = (IntPtr)gCHandle_;
-		*(int*)@return = nint_.ToInt32();
+		*(int*)@return = ((IntPtr)nint_).ToInt32();
 		return @return;
 	}
 	public static unsafe WmsClient ClientRoot_Get(ao* r)
