@@ -152,14 +152,15 @@ void tempname(uint16_t *buf, const uint16_t *prefix)
 void *OpenFile(const uint16_t *path, int32_t mode, int32_t reg)
 {
 	int32_t i;
-	int fd;
+	int fd = -1;
 	(void)mode;
 	(void)reg; /* every file is registered: ReopenFile finds it by its handle */
 	for (i = 0; i < FILES && files[i].path[0] != 0; i++)
 		;
-	if (i == FILES || !toUtf8(path, files[i].path))
+	if (i == FILES)
 		return NULL;
-	fd = open(files[i].path, O_RDWR | O_CREAT, 0666);
+	if (toUtf8(path, files[i].path))
+		fd = open(files[i].path, O_RDWR | O_CREAT, 0666);
 	files[i].file = fd < 0 ? NULL : fdopen(fd, "r+b");
 	if (files[i].file == NULL) {
 		if (fd >= 0)
