@@ -22,7 +22,7 @@ unsafe class Program
             Module.WMSMapDefinition_Construct((WMSMapDefinition*)&definition, path);
         Module.WmsClientEventReceiverWrapper_Construct((WmsClientEventReceiverWrapper*)&wrapper, (WMSMapDefinition*)&definition, null);
         var changes = (WmsClientEventReceiverWrapper*)&wrapper;
-        WmsClient client = Module.ClientRoot_Get((ao*)&definition);
+        WmsClient client = Module.ClientRoot_Get((ClientRoot*)&definition);
         Console.WriteLine("layer: " + client.Srs + ", " + client.ImageFormat + ", bounds " + client.Bounds);
         Module.WmsClientEventReceiverWrapper_NeedNewCSys(changes, false);
         Module.WmsClientEventReceiverWrapper_NeedNewBounds(changes, false);
@@ -58,7 +58,7 @@ unsafe class Program
             + ", NeedNewBounds " + Module.WmsClientEventReceiverWrapper_NeedNewBounds(changes));
         Console.WriteLine("same view, need a new image: " + Module.WMSInstanceInfo_NeedNewImage(info, width, height, (DRECT*)aoi));
 
-        Module.GcRoot_Release((an*)&wrapper);
+        Module.GcRoot_Release((GcRoot*)&wrapper);
         Module.WMSMapDefinition_Release((WMSMapDefinition*)&definition);
         Marshal.FreeHGlobal((IntPtr)r);
         Module.DllForceTerm();

@@ -529,17 +529,17 @@ internal unsafe partial class Module
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void StdString_Destruct(std.ak *p0);
+	public static extern void StdString_Destruct(std.basic_string *p0);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern std.ak *StdString_Construct(std.ak *p0, std.ak *p1);
+	public static extern std.basic_string *StdString_Construct(std.basic_string *p0, std.basic_string *p1);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SpecialName]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern std.ak *StdString_Construct(std.ak *p0, sbyte *p1);
+	public static extern std.basic_string *StdString_Construct(std.basic_string *p0, sbyte *p1);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -670,7 +670,7 @@ internal unsafe partial class Module
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern sbyte *StdString_CStr(std.ak *p0);
+	public static extern sbyte *StdString_CStr(std.basic_string *p0);
 
 	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -821,11 +821,11 @@ internal unsafe partial class Module
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ahb(std.ar *p0);
+	public static extern void ahb(std.container *p0);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void aiw(std.aw.iterator p0, std.aw.iterator p1, uint *p2, std.bidirectional_iterator_tag p3);
+	public static extern void aiw(std._Tree.iterator p0, std._Tree.iterator p1, uint *p2, std.bidirectional_iterator_tag p3);
 
 	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -1076,7 +1076,7 @@ internal unsafe partial class Module
 		nint_ = new IntPtr(*(int*)r);
 		((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewBounds(bNeedNewBounds);
 	}
-	public static unsafe void GcRoot_Release(an* r)
+	public static unsafe void GcRoot_Release(GcRoot* r)
 	{
 		GCHandle gCHandle_;
 		nint nint_;
@@ -1091,7 +1091,7 @@ internal unsafe partial class Module
 	}
 	public static unsafe sbyte *LogicError_What(std.logic_error* r)
 	{
-		return StdString_CStr((std.ak*)((byte*)r + 12));
+		return StdString_CStr((std.basic_string*)((byte*)r + 12));
 	}
 	public static unsafe char* WMSImageInfo_GetPath(WMSImageInfoImpl* r)
 	{
@@ -1132,9 +1132,9 @@ internal unsafe partial class Module
 	{
 		WmsClientEventReceiverWrapper_NeedNewImage(*(WmsClientEventReceiverWrapper**)((byte*)r + 572), bNeedNewImage);
 	}
-	public static unsafe void MtlContainer_Destruct(mtl.aq* r)
+	public static unsafe void MtlContainer_Destruct(mtl.Container* r)
 	{
-		ahb((std.ar*)r);
+		ahb((std.container*)r);
 	}
 	public static unsafe LRECT* WMSImageInfo_GetRect1(WMSImageInfoImpl* r)
 	{
@@ -1163,7 +1163,7 @@ internal unsafe partial class Module
 		*(int*)r = 0;
 	}
 	[SpecialName]
-	public static unsafe ao* ClientRoot_Copy(ao* @return, ao* r)
+	public static unsafe ClientRoot* ClientRoot_Copy(ClientRoot* @return, ClientRoot* r)
 	{
 		GCHandle gCHandle_;
 		nint nint_;
@@ -1175,26 +1175,26 @@ internal unsafe partial class Module
 		*(int*)@return = ((IntPtr)nint_).ToInt32();
 		return @return;
 	}
-	public static unsafe WmsClient ClientRoot_Get(ao* r)
+	public static unsafe WmsClient ClientRoot_Get(ClientRoot* r)
 	{
 		nint nint_;
 		nint_ = default(nint);
 		nint_ = new IntPtr(*(int*)r);
 		return (WmsClient)((GCHandle)nint_).Target;
 	}
-	public static unsafe void Tree_Erase(std.aw* r, std.ay._Node *_Rootnode)
+	public static unsafe void Tree_Erase(std._Tree* r, std._Tree_nod._Node *_Rootnode)
 	{
-		std.ay._Node* ptr_ = _Rootnode;
+		std._Tree_nod._Node* ptr_ = _Rootnode;
 		if (0 == *((byte*)_Rootnode + 21)) {
 			do {
-				Tree_Erase(r, *(std.ay._Node**)((byte*)ptr_ + 8));
-				ptr_ = *(std.ay._Node**)ptr_;
+				Tree_Erase(r, *(std._Tree_nod._Node**)((byte*)ptr_ + 8));
+				ptr_ = *(std._Tree_nod._Node**)ptr_;
 				delete(_Rootnode);
 				_Rootnode = ptr_;
 			} while (0 == *((byte*)ptr_ + 21));
 		}
 	}
-	public static unsafe void Distance(std.aw.iterator _First, std.aw.iterator _Last, uint* _Off)
+	public static unsafe void Distance(std._Tree.iterator _First, std._Tree.iterator _Last, uint* _Off)
 	{
 		std.bidirectional_iterator_tag _Iter_cat = default(std.bidirectional_iterator_tag);
 		aiw(_First, _Last, _Off, _Iter_cat);

@@ -16,8 +16,8 @@ internal struct DRECT { }
 internal struct WMSMapDefinition { }
 internal struct MIWMSEventSink { }
 internal struct GridImageInfoImpl { }
-internal struct ao { }
-internal struct an { }
+internal struct ClientRoot { }
+internal struct GcRoot { }
 internal struct HINSTANCE__ { }
 internal struct cResourceDLL { }
 internal struct cResourceHandle { }
@@ -43,13 +43,13 @@ internal struct AFFINE_INFO { }
 
 namespace std
 {
-	internal struct ak { }
-	internal struct ar { }
-	internal struct aw
+	internal struct basic_string { }
+	internal struct container { }
+	internal struct _Tree
 	{
 		internal struct iterator { }
 	}
-	internal struct ay
+	internal struct _Tree_nod
 	{
 		internal struct _Node { }
 	}
@@ -59,5 +59,5 @@ namespace std
 
 namespace mtl
 {
-	internal struct aq { }
+	internal struct Container { }
 }

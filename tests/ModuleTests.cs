@@ -65,15 +65,15 @@ public unsafe class ModuleTests
     public void MapDefinitionMakesTheClientAndHandlesHandOnAndFreeIt()
     {
         int definition = MapDefinition(WriteMapDefinition()), copy;
-        WmsClient client = Module.ClientRoot_Get((ao*)&definition);
+        WmsClient client = Module.ClientRoot_Get((ClientRoot*)&definition);
         Assert.Equal(("EPSG:4326", "image/png", "-180,-90,180,90"), (client.Srs, client.ImageFormat, client.Bounds));
 
-        Module.ClientRoot_Copy((ao*)&copy, (ao*)&definition);
+        Module.ClientRoot_Copy((ClientRoot*)&copy, (ClientRoot*)&definition);
         Assert.NotEqual(definition, copy);
         Module.WMSMapDefinition_Release((WMSMapDefinition*)&definition);
         Assert.Equal(0, definition);
-        Assert.Same(client, Module.ClientRoot_Get((ao*)&copy));
-        Module.GcRoot_Release((an*)&copy);
+        Assert.Same(client, Module.ClientRoot_Get((ClientRoot*)&copy));
+        Module.GcRoot_Release((GcRoot*)&copy);
         Assert.Equal(0, copy);
     }
 
@@ -87,7 +87,7 @@ public unsafe class ModuleTests
     public void ChangeTrackingSetsTheFlagOfEachEventUntilDisposed()
     {
         int definition = MapDefinition(WriteMapDefinition()), wrapper = Wrapper(definition);
-        WmsClient client = Module.ClientRoot_Get((ao*)&definition);
+        WmsClient client = Module.ClientRoot_Get((ClientRoot*)&definition);
         Assert.Equal(new[] { true, true, true }, Flags(wrapper));
 
         ClearFlags(wrapper);
@@ -132,7 +132,7 @@ public unsafe class ModuleTests
         Assert.False(Module.WMSInstanceInfo_NeedNewImage(info, 256, 128, (DRECT*)aoi));
         Assert.True(Module.WMSInstanceInfo_NeedNewImage(info, 256, 128, (DRECT*)otherAoi));
         Assert.True(Module.WMSInstanceInfo_NeedNewImage(info, 256, 256, (DRECT*)aoi));
-        Module.ClientRoot_Get((ao*)&definition).ImageFormat = "image/jpeg";
+        Module.ClientRoot_Get((ClientRoot*)&definition).ImageFormat = "image/jpeg";
         Assert.True(Module.WMSInstanceInfo_NeedNewImage(info, 256, 128, (DRECT*)aoi));
 
         fixed (byte* image = new byte[] { 9 })
