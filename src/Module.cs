@@ -813,19 +813,19 @@ internal unsafe partial class Module
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void aib(WMSImageInfoImpl *p0);
+	public static extern void WMSImageInfoImpl_UpdateRects(WMSImageInfoImpl *p0);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern CSYS *ahx(WMSImageInfoImpl *p0);
+	public static extern CSYS *WMSImageInfoImpl_GetCSys(WMSImageInfoImpl *p0);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ahb(std.container *p0);
+	public static extern void StdContainer_Destruct(std.container *p0);
 
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void aiw(std._Tree.iterator p0, std._Tree.iterator p1, uint *p2, std.bidirectional_iterator_tag p3);
+	public static extern void BidirectionalDistance(std._Tree.iterator p0, std._Tree.iterator p1, uint *p2, std.bidirectional_iterator_tag p3);
 
 	[DllImport("MIRuntime")]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -911,11 +911,11 @@ internal unsafe partial class Module
 		return *((byte*)r - 548) != 0;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool RasterImageInfo_AttachEvents(RasterImageInfoImpl* r, MIChangeManager* __unnamed000, MIWMSEventSink* __unnamed001)
+	public static unsafe bool RasterImageInfo_AttachEvents(RasterImageInfoImpl* r, MIChangeManager* pChangeManager, MIWMSEventSink* pClientID)
 	{
 		return true;
 	}
-	public static unsafe void RasterImageInfo_DetachEvents(RasterImageInfoImpl* r, MIChangeManager* __unnamed000, MIWMSEventSink* __unnamed001)
+	public static unsafe void RasterImageInfo_DetachEvents(RasterImageInfoImpl* r, MIChangeManager* pChangeManager, MIWMSEventSink* pClientID)
 	{
 	}
 	public static unsafe LRECT* RasterImageInfo_GetRect1(RasterImageInfoImpl* r)
@@ -982,7 +982,7 @@ internal unsafe partial class Module
 	{
 		return *(CSYS**)((byte*)r + 4);
 	}
-	public static unsafe ImageRegistrationInfoImpl* acc(ImageRegistrationInfoImpl* r)
+	public static unsafe ImageRegistrationInfoImpl* ImageRegistrationInfo_Construct(ImageRegistrationInfoImpl* r)
 	{
 		for (int i = 0; i < 36; i++) {
 			*((byte*)r + i) = 0;
@@ -996,7 +996,7 @@ internal unsafe partial class Module
 		ImageRegistrationInfoImpl* result = null;
 		try {
 			if (ptr_ != null) {
-				result = acc(ptr_);
+				result = ImageRegistrationInfo_Construct(ptr_);
 			}
 			constructed = true;
 		} finally {
@@ -1086,7 +1086,7 @@ internal unsafe partial class Module
 		((GCHandle)gCHandle_).Free();
 		*(int*)r = 0;
 	}
-	public static unsafe void delete(void *__unnamed000, void *__unnamed001)
+	public static unsafe void delete(void *pMemory, void *pPlace)
 	{
 	}
 	public static unsafe sbyte *LogicError_What(std.logic_error* r)
@@ -1134,23 +1134,23 @@ internal unsafe partial class Module
 	}
 	public static unsafe void MtlContainer_Destruct(mtl.Container* r)
 	{
-		ahb((std.container*)r);
+		StdContainer_Destruct((std.container*)r);
 	}
 	public static unsafe LRECT* WMSImageInfo_GetRect1(WMSImageInfoImpl* r)
 	{
 		WMSImageInfoImpl* ptr_ = (WMSImageInfoImpl*)((byte*)r - 1684);
-		aib(ptr_);
+		WMSImageInfoImpl_UpdateRects(ptr_);
 		return (LRECT*)((byte*)ptr_ + 36);
 	}
 	public static unsafe LRECT* WMSImageInfo_GetRect2(WMSImageInfoImpl* r)
 	{
 		WMSImageInfoImpl* ptr_ = (WMSImageInfoImpl*)((byte*)r - 1684);
-		aib(ptr_);
+		WMSImageInfoImpl_UpdateRects(ptr_);
 		return (LRECT*)((byte*)ptr_ + 20);
 	}
 	public static unsafe CSYS* WMSImageInfo_GetCSys(WMSImageInfoImpl* r)
 	{
-		return ahx((WMSImageInfoImpl*)((byte*)r - 1684));
+		return WMSImageInfoImpl_GetCSys((WMSImageInfoImpl*)((byte*)r - 1684));
 	}
 	public static unsafe void WMSMapDefinition_Release(WMSMapDefinition* r)
 	{
@@ -1197,7 +1197,7 @@ internal unsafe partial class Module
 	public static unsafe void Distance(std._Tree.iterator _First, std._Tree.iterator _Last, uint* _Off)
 	{
 		std.bidirectional_iterator_tag _Iter_cat = default(std.bidirectional_iterator_tag);
-		aiw(_First, _Last, _Off, _Iter_cat);
+		BidirectionalDistance(_First, _Last, _Off, _Iter_cat);
 	}
 	[SpecialName]
 	public static unsafe WMSMapDefinition* WMSMapDefinition_Construct(WMSMapDefinition* @return, char *pchMapDefinitionFileName)
