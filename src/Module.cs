@@ -1021,69 +1021,40 @@ internal unsafe partial class Module
 	[SpecialName]
 	public static unsafe WmsClientEventReceiverWrapper* WmsClientEventReceiverWrapper_Construct(WmsClientEventReceiverWrapper* r, WMSMapDefinition* pWMSMapDefinition, MIWMSEventSink* pClientID)
 	{
-		GCHandle gCHandle_;
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)pWMSMapDefinition);
-		GCHandle gCHandle_2 = GCHandle.Alloc(new WmsClientEventReceiver((WmsClient)((GCHandle)nint_).Target, pClientID));
-		gCHandle_ = gCHandle_2;
-		IntPtr intPtr = (IntPtr)gCHandle_;
-		*(int*)r = intPtr.ToInt32();
+		GCHandle receiver = GCHandle.Alloc(new WmsClientEventReceiver((WmsClient)((GCHandle)new IntPtr(*(int*)pWMSMapDefinition)).Target, pClientID));
+		*(int*)r = ((IntPtr)receiver).ToInt32();
 		return r;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static unsafe bool WmsClientEventReceiverWrapper_NeedNewImage(WmsClientEventReceiverWrapper* r)
 	{
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)r);
-		return ((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewImage();
+		return ((WmsClientEventReceiver)((GCHandle)new IntPtr(*(int*)r)).Target).NeedNewImage();
 	}
 	public static unsafe void WmsClientEventReceiverWrapper_NeedNewImage(WmsClientEventReceiverWrapper* r, [MarshalAs(UnmanagedType.U1)] bool bNeedNewImage)
 	{
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)r);
-		((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewImage(bNeedNewImage);
+		((WmsClientEventReceiver)((GCHandle)new IntPtr(*(int*)r)).Target).NeedNewImage(bNeedNewImage);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static unsafe bool WmsClientEventReceiverWrapper_NeedNewCSys(WmsClientEventReceiverWrapper* r)
 	{
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)r);
-		return ((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewCSys();
+		return ((WmsClientEventReceiver)((GCHandle)new IntPtr(*(int*)r)).Target).NeedNewCSys();
 	}
 	public static unsafe void WmsClientEventReceiverWrapper_NeedNewCSys(WmsClientEventReceiverWrapper* r, [MarshalAs(UnmanagedType.U1)] bool bNeedNewCSys)
 	{
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)r);
-		((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewCSys(bNeedNewCSys);
+		((WmsClientEventReceiver)((GCHandle)new IntPtr(*(int*)r)).Target).NeedNewCSys(bNeedNewCSys);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	public static unsafe bool WmsClientEventReceiverWrapper_NeedNewBounds(WmsClientEventReceiverWrapper* r)
 	{
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)r);
-		return ((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewBounds();
+		return ((WmsClientEventReceiver)((GCHandle)new IntPtr(*(int*)r)).Target).NeedNewBounds();
 	}
 	public static unsafe void WmsClientEventReceiverWrapper_NeedNewBounds(WmsClientEventReceiverWrapper* r, [MarshalAs(UnmanagedType.U1)] bool bNeedNewBounds)
 	{
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)r);
-		((WmsClientEventReceiver)((GCHandle)nint_).Target).NeedNewBounds(bNeedNewBounds);
+		((WmsClientEventReceiver)((GCHandle)new IntPtr(*(int*)r)).Target).NeedNewBounds(bNeedNewBounds);
 	}
 	public static unsafe void GcRoot_Release(GcRoot* r)
 	{
-		GCHandle gCHandle_;
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)r);
-		gCHandle_ = (GCHandle)nint_;
-		((GCHandle)gCHandle_).Free();
+		((GCHandle)new IntPtr(*(int*)r)).Free();
 		*(int*)r = 0;
 	}
 	public static unsafe void delete(void *pMemory, void *pPlace)
@@ -1154,33 +1125,19 @@ internal unsafe partial class Module
 	}
 	public static unsafe void WMSMapDefinition_Release(WMSMapDefinition* r)
 	{
-		GCHandle gCHandle_;
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)r);
-		gCHandle_ = (GCHandle)nint_;
-		((GCHandle)gCHandle_).Free();
+		((GCHandle)new IntPtr(*(int*)r)).Free();
 		*(int*)r = 0;
 	}
 	[SpecialName]
 	public static unsafe ClientRoot* ClientRoot_Copy(ClientRoot* @return, ClientRoot* r)
 	{
-		GCHandle gCHandle_;
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)r);
-		GCHandle gCHandle_3 = GCHandle.Alloc(((GCHandle)nint_).Target);
-		gCHandle_ = gCHandle_3;
-		nint_ = (IntPtr)gCHandle_;
-		*(int*)@return = ((IntPtr)nint_).ToInt32();
+		GCHandle copy = GCHandle.Alloc(((GCHandle)new IntPtr(*(int*)r)).Target);
+		*(int*)@return = ((IntPtr)copy).ToInt32();
 		return @return;
 	}
 	public static unsafe WmsClient ClientRoot_Get(ClientRoot* r)
 	{
-		nint nint_;
-		nint_ = default(nint);
-		nint_ = new IntPtr(*(int*)r);
-		return (WmsClient)((GCHandle)nint_).Target;
+		return (WmsClient)((GCHandle)new IntPtr(*(int*)r)).Target;
 	}
 	public static unsafe void Tree_Erase(std._Tree* r, std._Tree_nod._Node *_Rootnode)
 	{
@@ -1202,11 +1159,8 @@ internal unsafe partial class Module
 	[SpecialName]
 	public static unsafe WMSMapDefinition* WMSMapDefinition_Construct(WMSMapDefinition* @return, char *pchMapDefinitionFileName)
 	{
-		GCHandle gCHandle_;
-		GCHandle gCHandle_2 = GCHandle.Alloc(new WmsClient(new FileInfo(new string((char*)pchMapDefinitionFileName))));
-		gCHandle_ = gCHandle_2;
-		IntPtr intPtr = (IntPtr)gCHandle_;
-		*(int*)@return = intPtr.ToInt32();
+		GCHandle client = GCHandle.Alloc(new WmsClient(new FileInfo(new string(pchMapDefinitionFileName))));
+		*(int*)@return = ((IntPtr)client).ToInt32();
 		return @return;
 	}
 }
