@@ -991,17 +991,17 @@ internal unsafe partial class Module
 	}
 	public static unsafe ImageRegistrationInfo* CreateImageRegistrationInfo()
 	{
-		ImageRegistrationInfoImpl* ptr_ = (ImageRegistrationInfoImpl*)@new(36U);
+		ImageRegistrationInfoImpl* pInfo = (ImageRegistrationInfoImpl*)@new(36U);
 		bool constructed = false;
 		ImageRegistrationInfoImpl* result = null;
 		try {
-			if (ptr_ != null) {
-				result = ImageRegistrationInfo_Construct(ptr_);
+			if (pInfo != null) {
+				result = ImageRegistrationInfo_Construct(pInfo);
 			}
 			constructed = true;
 		} finally {
 			if (!constructed) {
-				delete(ptr_);
+				delete(pInfo);
 			}
 		}
 		return (ImageRegistrationInfo*)result;
@@ -1076,11 +1076,11 @@ internal unsafe partial class Module
 	public static unsafe bool WMSInstanceInfo_OpenFile(WMSImageInfoImpl.WMSInstanceInfo* r)
 	{
 		if (null == *(_iobuf**)((byte*)r + 524)) {
-			WMSImageInfoImpl.WMSInstanceInfo* ptr_ = (WMSImageInfoImpl.WMSInstanceInfo*)((byte*)r + 4);
-			if (0 == *(ushort*)ptr_) {
-				tempname((char*)ptr_, null);
+			char* pszFileName = (char*)((byte*)r + 4);
+			if (0 == *pszFileName) {
+				tempname(pszFileName, null);
 			}
-			*(_iobuf**)((byte*)r + 524) = OpenFile((char*)ptr_, 0, true);
+			*(_iobuf**)((byte*)r + 524) = OpenFile(pszFileName, 0, true);
 		}
 		return null != *(_iobuf**)((byte*)r + 524);
 	}
@@ -1088,8 +1088,8 @@ internal unsafe partial class Module
 	public static unsafe bool WMSInstanceInfo_WriteFile(WMSImageInfoImpl.WMSInstanceInfo* r, void* pBuf, uint nLen)
 	{
 		bool result = false;
-		if (0 != (long)ReopenFile(*(_iobuf**)((byte*)r + 524), 3, null)) {
-			result = (0 != (int)fwrite2(pBuf, nLen, 1U, *(_iobuf**)((byte*)r + 524)));
+		if (null != ReopenFile(*(_iobuf**)((byte*)r + 524), 3, null)) {
+			result = (0 != fwrite2(pBuf, nLen, 1U, *(_iobuf**)((byte*)r + 524)));
 			fclose2(*(_iobuf**)((byte*)r + 524));
 		}
 		return result;
@@ -1109,15 +1109,15 @@ internal unsafe partial class Module
 	}
 	public static unsafe LRECT* WMSImageInfo_GetRect1(WMSImageInfoImpl* r)
 	{
-		WMSImageInfoImpl* ptr_ = (WMSImageInfoImpl*)((byte*)r - 1684);
-		WMSImageInfoImpl_UpdateRects(ptr_);
-		return (LRECT*)((byte*)ptr_ + 36);
+		WMSImageInfoImpl* pImageInfo = (WMSImageInfoImpl*)((byte*)r - 1684);
+		WMSImageInfoImpl_UpdateRects(pImageInfo);
+		return (LRECT*)((byte*)pImageInfo + 36);
 	}
 	public static unsafe LRECT* WMSImageInfo_GetRect2(WMSImageInfoImpl* r)
 	{
-		WMSImageInfoImpl* ptr_ = (WMSImageInfoImpl*)((byte*)r - 1684);
-		WMSImageInfoImpl_UpdateRects(ptr_);
-		return (LRECT*)((byte*)ptr_ + 20);
+		WMSImageInfoImpl* pImageInfo = (WMSImageInfoImpl*)((byte*)r - 1684);
+		WMSImageInfoImpl_UpdateRects(pImageInfo);
+		return (LRECT*)((byte*)pImageInfo + 20);
 	}
 	public static unsafe CSYS* WMSImageInfo_GetCSys(WMSImageInfoImpl* r)
 	{
@@ -1141,14 +1141,14 @@ internal unsafe partial class Module
 	}
 	public static unsafe void Tree_Erase(std._Tree* r, std._Tree_nod._Node *_Rootnode)
 	{
-		std._Tree_nod._Node* ptr_ = _Rootnode;
+		std._Tree_nod._Node* _Pnode = _Rootnode;
 		if (0 == *((byte*)_Rootnode + 21)) {
 			do {
-				Tree_Erase(r, *(std._Tree_nod._Node**)((byte*)ptr_ + 8));
-				ptr_ = *(std._Tree_nod._Node**)ptr_;
+				Tree_Erase(r, *(std._Tree_nod._Node**)((byte*)_Pnode + 8));
+				_Pnode = *(std._Tree_nod._Node**)_Pnode;
 				delete(_Rootnode);
-				_Rootnode = ptr_;
-			} while (0 == *((byte*)ptr_ + 21));
+				_Rootnode = _Pnode;
+			} while (0 == *((byte*)_Pnode + 21));
 		}
 	}
 	public static unsafe void Distance(std._Tree.iterator _First, std._Tree.iterator _Last, uint* _Off)
