@@ -836,7 +836,7 @@ internal unsafe partial class Module
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int __crt_dll_terminate();
-	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] public static unsafe bool AllocateBuffer(uint size, void** pPtr, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool Pool, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool zeroMem) { return falloc_(size, pPtr, Pool, zeroMem); }
+	[return: MarshalAs(UnmanagedType.U1)] public static unsafe bool AllocateBuffer(uint size, void** pPtr, [MarshalAs(UnmanagedType.U1)] bool Pool, [MarshalAs(UnmanagedType.U1)] bool zeroMem) { return falloc_(size, pPtr, Pool, zeroMem); }
 	public static void DllEnsureInit()
 	{
 		__crt_dll_initialize();
