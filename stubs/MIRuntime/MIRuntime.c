@@ -1,6 +1,6 @@
 /* Stand-in for the native runtime that the module's native half links against: MapInfo's runtime
  * (allocation, module errors, registered files) and Microsoft's C runtime, neither of which can be had
- * here. It holds only the natives that the module's jobs call, each bound in Module.cs by a
+ * here. It holds only the natives that the module's managed functions call, each bound in Module.cs by a
  * [DllImport("MIRuntime")] line. __crt_dll_initialize and __crt_dll_terminate are a plain stand-in:
  * there is no native C runtime to start on this platform, so they only report success.
  *
